@@ -1,13 +1,9 @@
 using System;
 
 using bririlin.unity.ui;
-using bririlin.unity.io;
 using bririlin.unity.kit;
 using bririlin.unity.util;
-using bririlin.unity.db;
-using UnityEngine;
 using bririlin.unity.form;
-using bririlin.unity.view;
 
 namespace form{
 

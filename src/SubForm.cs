@@ -7,7 +7,6 @@ using bririlin.unity.form;
 using bririlin.unity.graphics;
 using bririlin.unity.m3d4;
 using bririlin.unity.m3d4.util3d;
-using bririlin.unity.task;
 using bririlin.unity.ui;
 using bririlin.unity.ui.component;
 using bririlin.unity.util;
@@ -233,6 +232,88 @@ namespace form
 					GameView.GetInstance().ClearTouchComponent();
 				}
 			}
+		}
+
+		public void AddMenu(int id, int enabled)
+		{
+			int num = (this.menus_ == null) ? 0 : this.menus_.Length;
+			Array.Resize<int[]>(ref this.menus_, num + 1);
+			this.menus_[num] = new int[]
+			{
+				id,
+				enabled
+			};
+		}
+
+		public bool IsMenu()
+		{
+			return SubForm.configData_[this.type_][3] == 1;
+		}
+
+		private void _draw(Graphics g)
+		{
+			if (this.type_ == SubForm.TYPE_TALK)
+			{
+				GameForm.DrawBox(g, 24, 150, 216, 222);
+				this.textLay_.Draw(g, 34, 156);
+			}
+			else if (this.type_ == SubForm.TYPE_DIALOG || this.type_ == SubForm.TYPE_NO_MYMENU || this.type_ == SubForm.TYPE_SAVE)
+			{
+				GameForm.DrawBox(g, 20, 80, 220, 150);
+				g.SetColor(0, 0, 60);
+				g.DrawString(this.text_, 120, 92, MyFormBase.CENTER);
+				int count = this.selectButtons_.Length;
+				for (int i = 0; i < count; i++)
+				{
+					int x = 20 + 200 * (2 * i + 1) / (2 * count);
+					this.DrawSelection(g, i, x - 30, 122, 60);
+					g.DrawString(this.selectButtons_[i], x, 124, MyFormBase.CENTER);
+				}
+			}
+			else if (this.type_ == SubForm.TYPE_MAIN_MENU || this.type_ == SubForm.TYPE_SYSTEM_MENU || this.type_ == SubForm.TYPE_SAVE_MENU)
+			{
+				GameForm.DrawBox(g, 72, 40, 168, 48 + 16 * this.menus_.Length);
+				for (int i = 0; i < this.menus_.Length; i++)
+				{
+					this.DrawSelection(g, i, 74, 44 + 16 * i, 92);
+					if (this.menus_[i][1] == 0)
+					{
+						g.SetColor(150, 150, 150);
+					}
+					g.DrawString(SubForm.MENU_STR[this.menus_[i][0]], 120, 46 + 16 * i, MyFormBase.CENTER);
+				}
+			}
+			else if (this.type_ == SubForm.TYPE_CONFIG)
+			{
+				GameForm.DrawWindow(g, 200, 120, 0, SubForm.MENU_STR[SubForm.MENU_CONFIG]);
+				for (int i = 0; i < SubForm.CONFIG_NAMES.Length; i++)
+				{
+					int value = this.apdat_.config_[i];
+					string valueName = (SubForm.CONFIG_VALUE_NAMES[i].Length == 0) ? value.ToString() : SubForm.CONFIG_VALUE_NAMES[i][value];
+					this.DrawSelection(g, i, 24, 80 + 16 * i, 192);
+					g.DrawString(SubForm.CONFIG_NAMES[i], 30, 82 + 16 * i);
+					g.DrawString(valueName, 210, 82 + 16 * i, MyFormBase.RIGHT);
+				}
+			}
+			else if (this.type_ == SubForm.TYPE_MANUAL)
+			{
+				GameForm.DrawWindow(g, 160, 160, 0, SubForm.MENU_STR[SubForm.MENU_TUTORIAL] + " " + (this.page_ + 1) + "/" + this.apdat_.manualTexts_.Length);
+				this.textLay_.Draw(g, 47, 60);
+			}
+			else if (this.type_ == SubForm.TYPE_DEFAULT || this.type_ == SubForm.TYPE_TEST || this.type_ == SubForm.TYPE_TEST2)
+			{
+				this._draw3(g);
+			}
+		}
+
+		private void DrawSelection(Graphics g, int index, int x, int y, int w)
+		{
+			if (index == this.select_)
+			{
+				g.SetColor(175, 175, 255);
+				g.FillRect(x, y, w, 16);
+			}
+			g.SetColor(0, 0, 60);
 		}
 
 		public const int TYPE_TALK = 0;
