@@ -302,7 +302,7 @@ namespace form
 			}
 			else if (this.type_ == SubForm.TYPE_DEFAULT || this.type_ == SubForm.TYPE_TEST || this.type_ == SubForm.TYPE_TEST2)
 			{
-				this._draw3(g);
+				this._drawRankingAndDebug(g);
 			}
 		}
 

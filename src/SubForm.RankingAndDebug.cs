@@ -9,7 +9,7 @@ namespace form{
 
 public partial class SubForm : MyFormBase {
 
-    void _draw3(Graphics g){
+    void _drawRankingAndDebug(Graphics g){
         Font _font = g.GetFont();
 
         //ハイスコア
