@@ -16,10 +16,10 @@ public partial class SubForm : MyFormBase {
         if (GameForm.ModeForm == 91) {
             
             GameForm.DrawWindow(g, 200, 170, 0, LT("ハイスコア") + " " + (GameForm.StatusX + 1) + "/2");
-            g.DrawImage(GameForm.imgMain, 42f - GameForm.KeyAnimeT / 4 % 3, 39f, 20, 0, 4, 8);
-            g.DrawImage(GameForm.imgMain, 192 + GameForm.KeyAnimeT / 4 % 3, 39f, MyFormBase.TITLE_HEIGHT, 0, 4, 8);
+            g.DrawImage(GameForm.imgMain, 42 - GameForm.KeyAnimeT / 4 % 3, 39, 20, 0, 4, 8);
+            g.DrawImage(GameForm.imgMain, 192 + GameForm.KeyAnimeT / 4 % 3, 39, 16, 0, 4, 8);
 
-            surface.GameView.AddTouch(g, 1, 42 - GameForm.KeyAnimeT / 4 % 3, 42, apdat_.resCom_.seb[0], 3, MyFormBase.TITLE_HEIGHT);
+            surface.GameView.AddTouch(g, 1, 42 - GameForm.KeyAnimeT / 4 % 3, 42, apdat_.resCom_.seb[0], 3, 16);
             surface.GameView.AddTouch(g, 1, 192 + GameForm.KeyAnimeT / 4 % 3, 42, apdat_.resCom_.seb[0], 1, 18);
 
             g.SetColor(70, 84, 79);
@@ -72,8 +72,8 @@ public partial class SubForm : MyFormBase {
         if (GameForm.ModeForm == 100) {
             if (GameForm.NetPage == 0) {
                 GameForm.DrawWindow(g, 180, 180, 0, "Netランキング " + (GameForm.StatusX + 1) + "/2");
-                g.DrawImage(GameForm.imgMain, 42f - GameForm.KeyAnimeT / 4 % 3, 35, 20, 0, 4, 8);
-                g.DrawImage(GameForm.imgMain, 192 + GameForm.KeyAnimeT / 4 % 3, 35, MyFormBase.TITLE_HEIGHT, 0, 4, 8);
+                g.DrawImage(GameForm.imgMain, 42 - GameForm.KeyAnimeT / 4 % 3, 35, 20, 0, 4, 8);
+                g.DrawImage(GameForm.imgMain, 192 + GameForm.KeyAnimeT / 4 % 3, 35, 16, 0, 4, 8);
 
                 GameForm.DrawBox(g, 39, 57, 201, 202);
 
@@ -115,7 +115,7 @@ public partial class SubForm : MyFormBase {
                     GameForm.DrawBox(g, 60, 150, 181, 190);
 
                     g.SetColor(175, 175, 255);
-                    g.FillRect(62, 141 + MyFormBase.TITLE_HEIGHT * GameForm.StatusY - 2 + 8 + 8, 117, 14);
+                    g.FillRect(62, 141 + 16 * GameForm.StatusY - 2 + 8 + 8, 117, 14);
 
                     g.SetColor(0, 0, 60);
                     g.DrawString("自分の順位を表示", 120, 158 - 2, GameForm.CENTER);
@@ -145,7 +145,7 @@ public partial class SubForm : MyFormBase {
                     GameForm.DrawBox(g, 70, 122, 171, 192);
 
                     g.SetColor(175, 175, 255);
-                    g.FillRect(72, 126 + MyFormBase.TITLE_HEIGHT * GameForm.StatusY, 97, 14);
+                    g.FillRect(72, 126 + 16 * GameForm.StatusY, 97, 14);
 
                     g.SetColor(0, 0, 60);
                     g.DrawString("今日", 108, 126);
@@ -196,11 +196,11 @@ public partial class SubForm : MyFormBase {
                         g.FillRect(55, 58 + 28 * i + 0, 127, 15);
 
                         g.SetColor(0, 0, 60);
-                        g.DrawString(GameForm.NetListName[i], 48, 60 + 28 * i + 4 + 1 - TYPE_SAVE_MENU);
+                        g.DrawString(GameForm.NetListName[i], 48, 60 + 28 * i + 4 + 1 - 12);
                         if (GameForm.StatusX == 0) {
-                            g.DrawString(GameForm.NetListKazu[i] + "币", 190, 74 + 28 * i + 4 + 1 - TYPE_SAVE_MENU, GameForm.RIGHT);
+                            g.DrawString(GameForm.NetListKazu[i] + "币", 190, 74 + 28 * i + 4 + 1 - 12, GameForm.RIGHT);
                         } else {
-                            g.DrawString(GameForm.NetListKazu[i] + "円", 190, 74 + 28 * i + 4 + 1 - TYPE_SAVE_MENU, GameForm.RIGHT);
+                            g.DrawString(GameForm.NetListKazu[i] + "円", 190, 74 + 28 * i + 4 + 1 - 12, GameForm.RIGHT);
                         }
                     }
                 } else {
@@ -244,36 +244,36 @@ public partial class SubForm : MyFormBase {
             if (GameForm.DebugScrollBar == 0) {
                 int x, y;
 
-                for (int i = 0; i < TYPE_SAVE_MENU; i++) {
-                    GameForm.DrawHuman(g, MyFormBase.TITLE_HEIGHT + MyFormBase.TITLE_HEIGHT * (i % 3), 40 + 29 * (i / 3), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, i);
+                for (int i = 0; i < 12; i++) {
+                    GameForm.DrawHuman(g, 16 + 16 * (i % 3), 40 + 29 * (i / 3), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, i);
                     if (GameForm.DebugHumanAlpha == 1) {
-                        GameForm.DrawHuman2(g, MyFormBase.TITLE_HEIGHT + MyFormBase.TITLE_HEIGHT * (i % 3), 40 + 29 * (i / 3), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, i, 0);
+                        GameForm.DrawHuman2(g, 16 + 16 * (i % 3), 40 + 29 * (i / 3), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, i, 0);
                     }
                 }
                 for (int i = 0; i < 8; i++) {
-                    GameForm.DrawHuman(g, 32 + 32 + MyFormBase.TITLE_HEIGHT * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, TYPE_SAVE_MENU + i);
+                    GameForm.DrawHuman(g, 32 + 32 + 16 * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 12 + i);
                     if (GameForm.DebugHumanAlpha == 1) {
-                        GameForm.DrawHuman2(g, 32 + 32 + MyFormBase.TITLE_HEIGHT * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, TYPE_SAVE_MENU + i, 0);
+                        GameForm.DrawHuman2(g, 32 + 32 + 16 * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 12 + i, 0);
                     }
                 }
                 for (int i = 0; i < 8; i++) {
-                    GameForm.DrawHuman(g, 32 + 32 + 32 + MyFormBase.TITLE_HEIGHT * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20 + i);
-                    GameForm.DrawHuman(g, 32 + 32 + 32 + MyFormBase.TITLE_HEIGHT * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20 + i);
+                    GameForm.DrawHuman(g, 32 + 32 + 32 + 16 * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20 + i);
+                    GameForm.DrawHuman(g, 32 + 32 + 32 + 16 * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20 + i);
                     if (GameForm.DebugHumanAlpha == 1) {
-                        GameForm.DrawHuman(g, 32 + 32 + 32 + MyFormBase.TITLE_HEIGHT * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20 + i, 0);
-                        GameForm.DrawHuman(g, 32 + 32 + 32 + MyFormBase.TITLE_HEIGHT * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20 + i, 0);
+                        GameForm.DrawHuman(g, 32 + 32 + 32 + 16 * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20 + i, 0);
+                        GameForm.DrawHuman(g, 32 + 32 + 32 + 16 * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 20 + i, 0);
                     }
                 }
                 for (int i = 0; i < 8; i++) {
-                    GameForm.DrawHuman(g, 32 + 32 + 32 + 32 + MyFormBase.TITLE_HEIGHT * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 36 + i);
+                    GameForm.DrawHuman(g, 32 + 32 + 32 + 32 + 16 * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 36 + i);
                     if (GameForm.DebugHumanAlpha == 1) {
-                        GameForm.DrawHuman2(g, 32 + 32 + 32 + 32 + MyFormBase.TITLE_HEIGHT * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 36 + i, 0);
+                        GameForm.DrawHuman2(g, 32 + 32 + 32 + 32 + 16 * (i % 2), 40 + 29 * (i / 2), GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 36 + i, 0);
                     }
                 }
                 for (int i = 0; i < 8; i++) {
-                    GameForm.DrawHuman(g, MyFormBase.TITLE_HEIGHT + MyFormBase.TITLE_HEIGHT * i, 160, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 28 + i);
+                    GameForm.DrawHuman(g, 16 + 16 * i, 160, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 28 + i);
                     if (GameForm.DebugHumanAlpha == 1) {
-                        GameForm.DrawHuman2(g, MyFormBase.TITLE_HEIGHT + MyFormBase.TITLE_HEIGHT * i, 160, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 28 + i, 0);
+                        GameForm.DrawHuman2(g, 16 + 16 * i, 160, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 28 + i, 0);
                     }
                 }
                 GameForm.DrawHuman(g, 120, 190, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 44);
@@ -342,7 +342,7 @@ public partial class SubForm : MyFormBase {
                 g.SetColor(175, 175, 255);
                 g.FillRect(x - 2, y + GameForm.DebugStatusY * 14, 40, 14);
                 g.DrawImage(GameForm.imgMain, x - 4 - 4 - GameForm.KeyAnimeT / 2 % 3, y + 2 + GameForm.DebugStatusY * 14, 20, 0, 4, 8);
-                g.DrawImage(GameForm.imgMain, x + 36 + 4 + GameForm.KeyAnimeT / 2 % 3, y + 2 + GameForm.DebugStatusY * 14, MyFormBase.TITLE_HEIGHT, 0, 4, 8);
+                g.DrawImage(GameForm.imgMain, x + 36 + 4 + GameForm.KeyAnimeT / 2 % 3, y + 2 + GameForm.DebugStatusY * 14, 16, 0, 4, 8);
                 
                 g.SetColor(0, 0, 0);
                 g.DrawString("顔 " + GameForm.DebugFaceIndex, x, y + 0);
@@ -372,24 +372,24 @@ public partial class SubForm : MyFormBase {
                     g.DrawString("ｱﾙﾌｧON", x, y + 56);
                 }
              } else if (GameForm.DebugScrollBar == 1) {
-                GameForm.DrawHuman(g, MyFormBase.TITLE_HEIGHT, 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 50);
+                GameForm.DrawHuman(g, 16, 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 50);
                 GameForm.DrawHuman(g, 40, 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 51);
-                GameForm.DrawHuman(g, MyFormBase.TITLE_HEIGHT, 60, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 52);
+                GameForm.DrawHuman(g, 16, 60, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 52);
                 GameForm.DrawHuman(g, 40, 60, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 53);
-                GameForm.DrawHuman(g, MyFormBase.TITLE_HEIGHT, 90, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 54);
+                GameForm.DrawHuman(g, 16, 90, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 54);
                 GameForm.DrawHuman(g, 40, 90, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 55);
-                GameForm.DrawHuman(g, MyFormBase.TITLE_HEIGHT, 120, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 56);
+                GameForm.DrawHuman(g, 16, 120, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 56);
                 GameForm.DrawHuman(g, 40, 120, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 57);
 
-                if (GameForm.KeyAnimeT / 4 % TYPE_SAVE_MENU < TYPE_TEST2) {
+                if (GameForm.KeyAnimeT / 4 % 12 < 11) {
                     GameForm.DrawHuman(g, 200, 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 50 + GameForm.KeyAnimeT / 4 % 2);     //ジャンプ
-                } else if (GameForm.KeyAnimeT / 4 % TYPE_SAVE_MENU == TYPE_TEST2) {
-                    GameForm.DrawHuman(g, 200, 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, TYPE_SAVE_MENU);     //正座
+                } else if (GameForm.KeyAnimeT / 4 % 12 == 11) {
+                    GameForm.DrawHuman(g, 200, 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 12);     //正座
                 }
                 if (GameForm.KeyAnimeT / 4 % 2 == 0) {
                     GameForm.DrawHuman(g, 200, 60, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 50);
                 } else {
-                    GameForm.DrawHuman(g, 200, 60, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, TYPE_SAVE_MENU);
+                    GameForm.DrawHuman(g, 200, 60, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 12);
                 }
                 if (GameForm.KeyAnimeT / 4 % 2 == 0) {
                     GameForm.DrawHuman(g, 160, 60, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 56);
@@ -404,7 +404,7 @@ public partial class SubForm : MyFormBase {
                 if (GameForm.KeyAnimeT / 4 % 2 == 0) {
                     GameForm.DrawHuman(g, 160, 100, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 54);
                 } else {
-                    GameForm.DrawHuman(g, 160, 100, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, MyFormBase.TITLE_HEIGHT);     //浮く
+                    GameForm.DrawHuman(g, 160, 100, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 16);     //浮く
                 }
                 //説明用
                 GameForm.DrawHuman(g, 32 + 32, 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 58);
@@ -422,7 +422,7 @@ public partial class SubForm : MyFormBase {
                 GameForm.DrawHuman(g, 210 - GameForm.KeyAnimeT / 1 % 50 * 2, 130 + GameForm.KeyAnimeT / 1 % 50, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 54 + GameForm.KeyAnimeT / 4 % 2);
                 g.DrawImage(GameForm.imgBill[22], -2, 150, 0, 0, 60, 119);
                 g.DrawImage(GameForm.imgBill[22], 46, 150, 0, 0, 60, 119);
-                GameForm.DrawHuman(g, MyFormBase.TITLE_HEIGHT, 200 - GameForm.KeyAnimeT / 1 % 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 58 + GameForm.KeyAnimeT / 2 % 2);
+                GameForm.DrawHuman(g, 16, 200 - GameForm.KeyAnimeT / 1 % 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 58 + GameForm.KeyAnimeT / 2 % 2);
                 GameForm.DrawHuman(g, 40, 200 - GameForm.KeyAnimeT / 1 % 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 60 + GameForm.KeyAnimeT / 2 % 2);
                 GameForm.DrawHuman(g, 64, 200 - GameForm.KeyAnimeT / 1 % 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 62 + GameForm.KeyAnimeT / 2 % 2);
                 GameForm.DrawHuman(g, 88, 200 - GameForm.KeyAnimeT / 1 % 30, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 64 + GameForm.KeyAnimeT / 2 % 2);
@@ -430,10 +430,10 @@ public partial class SubForm : MyFormBase {
             } else if (GameForm.DebugScrollBar == 2) {
                 //猫
                 for (int i = 0; i < 6; i++) {
-                    GameForm.DrawHuman(g, 32 - 12 + 36 * i, 32 + 12, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 70 + i, 0, GameForm.KeyAnimeT / TYPE_SAVE_MENU % 3);
-                    GameForm.DrawHuman(g, 32 - 12 + 36 * i, 80 + 12, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 76 + i, 0, GameForm.KeyAnimeT / TYPE_SAVE_MENU % 3);
-                    GameForm.DrawHuman(g, 32 - 12 + 36 * i, 128 + 12, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 82 + i, 0, GameForm.KeyAnimeT / TYPE_SAVE_MENU % 3);
-                    GameForm.DrawHuman(g, 32 - 12 + 36 * i, 176 + 12, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 88 + i, 0, GameForm.KeyAnimeT / TYPE_SAVE_MENU % 3);
+                    GameForm.DrawHuman(g, 32 - 12 + 36 * i, 32 + 12, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 70 + i, 0, GameForm.KeyAnimeT / 12 % 3);
+                    GameForm.DrawHuman(g, 32 - 12 + 36 * i, 80 + 12, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 76 + i, 0, GameForm.KeyAnimeT / 12 % 3);
+                    GameForm.DrawHuman(g, 32 - 12 + 36 * i, 128 + 12, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 82 + i, 0, GameForm.KeyAnimeT / 12 % 3);
+                    GameForm.DrawHuman(g, 32 - 12 + 36 * i, 176 + 12, GameForm.DebugFaceIndex, GameForm.DebugBodyIndex, 88 + i, 0, GameForm.KeyAnimeT / 12 % 3);
                 }
             } else if (GameForm.DebugScrollBar == 3) {
                 //犬1
@@ -540,7 +540,7 @@ public partial class SubForm : MyFormBase {
                     g.SetColor(145, 65, 65);
                     g.FillRect(139 + 36 * (1 - GameForm.DM_On[i]), 50 + 15 * i, 24, 15);
                     g.SetColor(255, 255, 255);
-                    g.DrawString("ON    OFF", 142, 65 + 15 * i - TYPE_SAVE_MENU);
+                    g.DrawString("ON    OFF", 142, 65 + 15 * i - 12);
                 }
                 if (GameForm.DM_On[4] == 0) {
                     g.DrawString("< 消失 >", 70, 98);
@@ -604,8 +604,8 @@ public partial class SubForm : MyFormBase {
                 g.DrawString("图鉴(" + GameForm.DebugFuki_ + "/" + (GameForm.FukiMax - 1) + ")", 38, 188);
                 if (GameForm.FukiText[GameForm.DebugFuki_] != null) {
                     int yy = 188;
-                    if (GameForm.DebugFuki_ < TYPE_TEST) {
-                        int fx = TYPE_TEST;
+                    if (GameForm.DebugFuki_ < 10) {
+                        int fx = 10;
                         if (GameForm.DebugFuki_ % 2 == 1) { fx = -10; }
                         if (GameForm.DebugFuki_ < 8) {
                             GameForm.DrawFukiParam(g, 160, yy, GameForm.DebugFuki_ / 2, fx);
@@ -655,7 +655,7 @@ public partial class SubForm : MyFormBase {
 
                 g.DrawString("非搭載:食物競争", 38, 68);
                 g.DrawString(GameForm.TimeDay / 48 + 1 + "年", 38, 83);
-                g.DrawString(GameForm.TimeDay / 4 % TYPE_SAVE_MENU + 1 + "月", 38, 98);
+                g.DrawString(GameForm.TimeDay / 4 % 12 + 1 + "月", 38, 98);
                 g.DrawString(GameForm.TimeDay % 4 + 1 + "周", 38, 113);
 
 
