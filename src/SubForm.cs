@@ -59,7 +59,7 @@ namespace form
 		public static SubForm MakeDialog(string text, string buttons)
 		{
 			SubForm subForm = new SubForm();
-			subForm.type_ = 1;
+			subForm.type_ = SubForm.TYPE_DIALOG;
 			subForm.InitDialog(text, buttons);
 			return subForm;
 		}
@@ -79,14 +79,14 @@ namespace form
 
 		public static SubForm MakeNoMymenu(string text)
 		{
-			SubForm subForm = SubForm.MakeDialog(text, "はい\tいいえ");
-			subForm.type_ = 2;
+			SubForm subForm = SubForm.MakeDialog(text, SubForm.BUTTONSTR_HAI_IIE);
+			subForm.type_ = SubForm.TYPE_NO_MYMENU;
 			return subForm;
 		}
 
 		public static SubForm MakeWait(int wait)
 		{
-			return new SubForm(8)
+			return new SubForm(SubForm.TYPE_WAIT)
 			{
 				wait_ = wait
 			};
@@ -95,7 +95,7 @@ namespace form
 		public static SubForm MakeTalkForm(string text)
 		{
 			SubForm subForm = new SubForm();
-			subForm.type_ = 0;
+			subForm.type_ = SubForm.TYPE_TALK;
 			subForm.x_ = 0;
 			subForm.y_ = 0;
 			subForm.select_ = 0;
@@ -118,21 +118,21 @@ namespace form
 			this.formMan_ = FormManager.GetInstance();
 			this.canvas_.DecideKeyState();
 			this.frame_ = 0;
-			if (this.type_ == 3)
+			if (this.type_ == SubForm.TYPE_MAIN_MENU)
 			{
 				this.menus_ = null;
-				this.AddMenu(6, 1);
-				this.AddMenu(0, 1);
+				this.AddMenu(SubForm.MENU_INFO, 1);
+				this.AddMenu(SubForm.MENU_SYSTEM, 1);
 			}
-			else if (this.type_ == 4)
+			else if (this.type_ == SubForm.TYPE_SYSTEM_MENU)
 			{
-				this.AddMenu(1, 1);
-				this.AddMenu(2, 1);
-				this.AddMenu(3, 1);
-				this.AddMenu(4, 1);
-				this.AddMenu(5, 1);
+				this.AddMenu(SubForm.MENU_SAVE, 1);
+				this.AddMenu(SubForm.MENU_CONFIG, 1);
+				this.AddMenu(SubForm.MENU_TUTORIAL, 1);
+				this.AddMenu(SubForm.MENU_RANKING, 1);
+				this.AddMenu(SubForm.MENU_EXIT, 1);
 			}
-			else if (this.type_ == 6)
+			else if (this.type_ == SubForm.TYPE_MANUAL)
 			{
 				this.textLay_ = new TextLayout();
 				this.textLay_.SetSize(146f, 124f);
@@ -141,25 +141,25 @@ namespace form
 				this.textLay_.SetText(this.apdat_.manualTexts_[this.page_]);
 				this.textLay_.Flush();
 			}
-			else if (this.type_ == 12)
+			else if (this.type_ == SubForm.TYPE_SAVE_MENU)
 			{
 				int num = SubForm.configData_[this.type_][0];
 				int num2 = SubForm.configData_[this.type_][1];
 				base.SetSoftLabel(AppData.softLabels_[num], AppData.softLabels_[num2], null, null);
-				this.AddMenu(7, 1);
-				this.AddMenu(8, 1);
-				this.AddMenu(9, 1);
+				this.AddMenu(SubForm.MENU_CONTINUE, 1);
+				this.AddMenu(SubForm.MENU_NEWGAME, 1);
+				this.AddMenu(SubForm.MENU_DELETE, 1);
 			}
-			else if (this.type_ != 5)
+			else if (this.type_ != SubForm.TYPE_CONFIG)
 			{
-				if (this.type_ == 9)
+				if (this.type_ == SubForm.TYPE_DEFAULT)
 				{
 					if (GameForm.ModeForm == 9)
 					{
 						this.value1_ = this.apdat_.save_.ints[3];
 					}
 				}
-				else if (this.type_ == 10)
+				else if (this.type_ == SubForm.TYPE_TEST)
 				{
 					GameForm.ListMax = 0;
 					GameForm.StatusY = 0;
@@ -169,7 +169,7 @@ namespace form
 						GameForm.List[GameForm.ListMax++] = i;
 					}
 				}
-				else if (this.type_ == 7)
+				else if (this.type_ == SubForm.TYPE_SAVE)
 				{
 					this.InitDialog("ゲームセーブ中", string.Empty);
 				}
