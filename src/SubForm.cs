@@ -182,43 +182,36 @@ namespace form
 			Graphics.SetImageExpand(0.2f);
 			base.Draw(g);
 			SubForm.errorFunc_ = 1000;
-			int num = this.x_;
-			int num2 = this.y_;
+			int x = this.x_;
+			int y = this.y_;
 			SubForm.errorFunc_ = 1010;
-			if ((object)this.formMan_.GetForm(0) == (object)this.apdat_.frmGame_)
+			if (this.formMan_.GetForm(0) == this.apdat_.frmGame_)
 			{
-				num2 += SubForm.configData_[this.type_][2];
+				y += SubForm.configData_[this.type_][2];
 			}
 			SubForm.errorFunc_ = 1011;
-			int num3 = 0;
 			if (this.view_.GetGameWidth() > 240 || this.view_.GetGameHeight() > 240)
 			{
 				SubForm.errorFunc_ = 1015;
 				FormBase form = this.formMan_.GetForm(0);
 				int id = form.GetId();
 				SubForm.errorFunc_ = 1020;
-				if (id == 2 && this.IsMenu())
+				if (id != 2 || !this.IsMenu())
 				{
-					num3 = 1;
-				}
-				else
-				{
-					num3 = 3;
-					num += (this.view_.GetGameWidth() - 240) / 2;
-					num2 += (this.view_.GetGameHeight() - 240 - 12) / 2;
+					x += (this.view_.GetGameWidth() - 240) / 2;
+					y += (this.view_.GetGameHeight() - 240 - 12) / 2;
 				}
 				SubForm.errorFunc_ = 1030;
 			}
 			SubForm.errorFunc_ = 1040;
-			bool flag = IApplication.GetProperty("Platform").IndexOf("Android 3") != -1;
-			bool flag2 = IApplication.GetCurrentApp().IsSide();
-			if (!flag && flag2 && SubForm.configData_[this.type_][2] == 3)
+			bool isAndroid3 = IApplication.GetProperty("Platform").IndexOf("Android 3") != -1;
+			bool isSide = IApplication.GetCurrentApp().IsSide();
+			if (!isAndroid3 && isSide && SubForm.configData_[this.type_][2] == 3)
 			{
-				num2 -= 3;
+				y -= 3;
 			}
 			SubForm.errorFunc_ = 1070;
-			FormBase topForm = this.formMan_.GetTopForm();
-			g.SetOrigin(num, num2);
+			g.SetOrigin(x, y);
 			SubForm.errorFunc_ = 1080;
 			try
 			{

@@ -56,10 +56,5 @@ namespace bririlin.unity.form
 		{
 			return this.forms_[i];
 		}
-
-		public FormBase GetTopForm()
-		{
-			return this.forms_[this.forms_.Count - 1];
-		}
 	}
 }
