@@ -66,8 +66,7 @@ namespace form
 
 		public static SubForm MakeDialog(string text)
 		{
-			SubForm subForm = SubForm.MakeDialog(text, string.Empty);
-			return subForm;
+			return SubForm.MakeDialog(text, string.Empty);
 		}
 
 		public static SubForm MakeDialog(string text, string buttons, int defaultSelect)
@@ -143,9 +142,9 @@ namespace form
 			}
 			else if (this.type_ == SubForm.TYPE_SAVE_MENU)
 			{
-				int num = SubForm.configData_[this.type_][0];
-				int num2 = SubForm.configData_[this.type_][1];
-				base.SetSoftLabel(AppData.softLabels_[num], AppData.softLabels_[num2], null, null);
+				int leftLabel = SubForm.configData_[this.type_][0];
+				int rightLabel = SubForm.configData_[this.type_][1];
+				base.SetSoftLabel(AppData.softLabels_[leftLabel], AppData.softLabels_[rightLabel], null, null);
 				this.AddMenu(SubForm.MENU_CONTINUE, 1);
 				this.AddMenu(SubForm.MENU_NEWGAME, 1);
 				this.AddMenu(SubForm.MENU_DELETE, 1);
