@@ -10,8 +10,6 @@ namespace form{
 public partial class SubForm : MyFormBase {
 
     void _drawRankingAndDebug(Graphics g){
-        Font _font = g.GetFont();
-
         //ハイスコア
         if (GameForm.ModeForm == 91) {
             

@@ -24,8 +24,6 @@ namespace bririlin.unity.ui
 
 		private readonly List<string> lines_ = new List<string>();
 
-		private readonly Font font_ = new Font();
-
 		private int originX_;
 
 		private int originY_;
@@ -56,11 +54,6 @@ namespace bririlin.unity.ui
 		public int GetOriginY()
 		{
 			return this.originY_;
-		}
-
-		public Font GetFont()
-		{
-			return this.font_;
 		}
 
 		public void SetColor(int r, int g, int b)
@@ -136,10 +129,5 @@ namespace bririlin.unity.ui
 		{
 			return this.name_;
 		}
-	}
-
-	// What Graphics.GetFont() returns; the game calls nothing on it.
-	public class Font
-	{
 	}
 }
