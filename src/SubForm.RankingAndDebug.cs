@@ -1,9 +1,6 @@
-using System;
-
 using bririlin.unity.ui;
 using bririlin.unity.kit;
 using bririlin.unity.util;
-using bririlin.unity.form;
 
 namespace form{
 

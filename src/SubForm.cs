@@ -1,8 +1,5 @@
 using System;
-using System.Runtime.CompilerServices;
-using System.CodeDom.Compiler;
 using java.lang;
-using bririlin.unity;
 using bririlin.unity.form;
 using bririlin.unity.graphics;
 using bririlin.unity.m3d4;

@@ -1,6 +1,5 @@
 // Replacement for bririlin.unity's text layout: text broken into lines to fit a box, revealed over time.
 using System.Text;
-using bririlin.unity.ui;
 using java.lang;
 
 namespace bririlin.unity.ui.component
