@@ -225,9 +225,9 @@ namespace form
 
 		public void AddMenu(int id, int enabled)
 		{
-			int num = (this.menus_ == null) ? 0 : this.menus_.Length;
-			Array.Resize<int[]>(ref this.menus_, num + 1);
-			this.menus_[num] = new int[]
+			int count = (this.menus_ == null) ? 0 : this.menus_.Length;
+			Array.Resize(ref this.menus_, count + 1);
+			this.menus_[count] = new int[]
 			{
 				id,
 				enabled
